@@ -1,5 +1,8 @@
 using UnityEngine;
 public partial class ButtonManager : MonoBehaviour {
+    public GameObject birdgreen, porcoPassaro, birdbot, porcomadeira, mokujin, mecapig, spawnPoint;
+    private GameObject animalSpawn;
+    private int animal1, animal2;
     private void Start() {
         
     }

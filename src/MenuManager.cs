@@ -1,6 +1,7 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
 public partial class MenuManager : MonoBehaviour {
+    public GameObject canvasCreditos, canvasMenu;
     public void mudarCena(string cena) {
         // The scene name must be included in the build.
         SceneManager.LoadScene (cena);
